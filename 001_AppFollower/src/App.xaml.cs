@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace AppFollower
+{
+	public partial class App : Application
+	{
+	}
+}
