@@ -21,8 +21,8 @@ namespace AppFollower.Converters
         public static Color Convert(string parameter)
         {
             // Passes only the key; value, target type and culture are null because the instance
-            // method never reads them.
-            return (Color)(new MainConverter().Convert(null, null, parameter, null));
+            // method never reads them. Colour keys give a SolidColorBrush, whose colour is returned.
+            return ((SolidColorBrush)new MainConverter().Convert(null, null, parameter, null)).Color;
         }
 
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
