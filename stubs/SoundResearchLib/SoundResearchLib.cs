@@ -60,11 +60,7 @@ namespace SoundResearchLibrary
 
         public static bool GetIOConfig(IntPtr handle, ref string config)
         {
-            string value = null;
-            bool result = Update(handle, true, state => value = state.IoConfig) && value != null;
-            if (result)
-                config = value;
-            return result;
+            return Read(handle, state => state.IoConfig, ref config);
         }
 
         public static bool SetContentType(IntPtr handle, string content)
@@ -75,11 +71,7 @@ namespace SoundResearchLibrary
 
         public static bool GetContentType(IntPtr handle, ref string content)
         {
-            string value = null;
-            bool result = Update(handle, true, state => value = state.ContentType) && value != null;
-            if (result)
-                content = value;
-            return result;
+            return Read(handle, state => state.ContentType, ref content);
         }
 
         public static bool SetUserParameter(IntPtr handle, int paramId, float value)
@@ -114,6 +106,19 @@ namespace SoundResearchLibrary
                 Handles.Add(handle, new HandleState());
                 return handle;
             }
+        }
+
+        /// <summary>
+        /// Reads a setting of the handle's state; fails, leaving the result as it was, while the
+        /// setting was never set.
+        /// </summary>
+        private static bool Read(IntPtr handle, Func<HandleState, string> setting, ref string result)
+        {
+            string value = null;
+            if (!Update(handle, true, state => value = setting(state)) || value == null)
+                return false;
+            result = value;
+            return true;
         }
 
         /// <summary>
