@@ -71,6 +71,21 @@ public class SoundResearchClientTests : IDisposable
     }
 
     [Fact]
+    public void IsstHandlesKeepTheirPositions()
+    {
+        SmartAudioConfiguration.Instance.IsISST = true;
+        var client = NewSingleton(Endpoint.DigitalLine);
+        Assert.Equal("LineOut", IoConfig(client.CurrentApoComHandle));
+
+        AudioEndpointEnumeration.SpeakerId = "HDAUDIO.FUNC_01.SPK";
+        GlobalDefinitions.SrUsbId = "USB1";
+        client = NewSingleton(Endpoint.InternalSpeakers);
+        client.ChangeCurrentEndpoint(Endpoint.UsbDevice);
+        Assert.Equal("Headphones", IoConfig(client.CurrentApoComHandle));
+        Assert.DoesNotContain(_log, line => line.StartsWith("Error"));
+    }
+
+    [Fact]
     public void SetupAdoptsTheLibraryContentMode()
     {
         var client = NewSingleton(Endpoint.InternalSpeakers);

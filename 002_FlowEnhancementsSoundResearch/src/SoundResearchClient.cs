@@ -149,8 +149,8 @@ namespace Flow.Enhancements.SoundResearch
                             {
                                 //DTSProcessing -  specify PnP ID for internal endpoint
                                 string id = new AudioEndpointEnumeration().GetSpeakerId();
-                                // With an empty speaker id, no internal handle is added at this
-                                // step.
+                                // With an empty speaker id, IntPtr.Zero holds the internal
+                                // position, so the external handle still lands at index 1.
                                 if (id != string.Empty)
                                 {
                                     // Keeps the text after the last '.', e.g. "a.b.XYZ" gives
@@ -159,6 +159,8 @@ namespace Flow.Enhancements.SoundResearch
                                     string pnpID =  id.Substring(id.LastIndexOf('.') + 1);
                                     _apoComHandleList.Add(SoundResearchLib.InitializeEx(epTypeID.ToString(), pnpID, true));
                                 }
+                                else
+                                    _apoComHandleList.Add(IntPtr.Zero);
                                 FlowLog.Log(
                                   "SoundResearchClient::SoundResearchClient()",
                                   Severity.Info,
@@ -177,14 +179,11 @@ namespace Flow.Enhancements.SoundResearch
                         }
 
                         //DTSProcessing USB
-                        if (epType == GlobalDefinitions.RenderEndpointType.UsbDevice)
-                        {
-                            // A USB handle is added only when the constructor is given UsbDevice
-                            // and SrUsbId is not empty; it is the third Add, so it takes index 2
-                            // only if both earlier Adds happened.
-                            if (GlobalDefinitions.SrUsbId != string.Empty)
-                                _apoComHandleList.Add(SoundResearchLib.InitializeEx(GlobalDefinitions.SrUsbId, null, false));
-                        }
+                        // A USB handle is added whenever SrUsbId is not empty, whatever endpoint
+                        // the constructor is given, so a later switch to UsbDevice finds it; it is
+                        // the third Add, so it takes index 2 only if both earlier Adds happened.
+                        if (GlobalDefinitions.SrUsbId != string.Empty)
+                            _apoComHandleList.Add(SoundResearchLib.InitializeEx(GlobalDefinitions.SrUsbId, null, false));
                     }
                     else
                     {
