@@ -1,8 +1,9 @@
 /*
  * The rest of the managed view of the driver's type library that the COM classes and event
- * providers in file_1214.cs name: the dispatch-only source interfaces, the _Event interfaces that
- * tie each source interface to its provider, the COM classes' interfaces and coclass interfaces,
- * and the enums used only as parameter and return types. Source interface Guids are the ones the
+ * providers in CxHDAudioAPILib.EventProvidersAndClasses.cs name: the dispatch-only source
+ * interfaces, the _Event interfaces that tie each source interface to its provider, the COM
+ * classes' interfaces and coclass interfaces, and the enums used only as parameter and return
+ * types. Source interface Guids are the ones the
  * providers build from their sixteen bytes. The class and coclass interface ids are not in the
  * code: the Guids given to them here are new.
  */
