@@ -40,7 +40,7 @@ namespace CxHDAudioAPILib
             // lookup fails with an exception before either field below is assigned.
             var guid = new global::System.Guid(new byte[] { 0x3f, 0xde, 0x27, 0xf9, 0xe6, 0x81, 0x9d, 0x47, 0xb2, 0x58, 0xaf, 0x29, 0xa9, 0x65, 0x5c, 0x39 });
             m_ConnectionPointContainer.FindConnectionPoint(ref guid, out cp);
-            m_ConnectionPoint = (global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)cp;
+            m_ConnectionPoint = cp;
             m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
         global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
@@ -121,7 +121,7 @@ namespace CxHDAudioAPILib
             var cp = default(global::System.Runtime.InteropServices.ComTypes.IConnectionPoint);
             var guid = new global::System.Guid(new byte[] { 0x2a, 0xeb, 0xfb, 0xa0, 0xfe, 0x57, 0xc3, 0x4d, 0xbb, 0xf7, 0xba, 0xd8, 0x8e, 0xe1, 0xbd, 0x43 });
             m_ConnectionPointContainer.FindConnectionPoint(ref guid, out cp);
-            m_ConnectionPoint = (global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)cp;
+            m_ConnectionPoint = cp;
             m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
 
@@ -280,7 +280,7 @@ namespace CxHDAudioAPILib
             // lookup has succeeded.
             var guid = new global::System.Guid(new byte[] { 0x26, 0x26, 0xbf, 0x41, 0x34, 0x16, 0xe7, 0x48, 0xa5, 0x30, 0x60, 0xe5, 0x52, 0x0d, 0xbd, 0xea });
             m_ConnectionPointContainer.FindConnectionPoint(ref guid, out cp);
-            m_ConnectionPoint = (global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)cp;
+            m_ConnectionPoint = cp;
             m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
         global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
@@ -330,7 +330,7 @@ namespace CxHDAudioAPILib
             var cp = default(global::System.Runtime.InteropServices.ComTypes.IConnectionPoint);
             var guid = new global::System.Guid(new byte[] { 0xff, 0xf9, 0x3f, 0xb9, 0x07, 0x23, 0x6f, 0x4f, 0x84, 0x03, 0x1c, 0x18, 0x1c, 0x7a, 0x90, 0x3d });
             m_ConnectionPointContainer.FindConnectionPoint(ref guid, out cp);
-            m_ConnectionPoint = (global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)cp;
+            m_ConnectionPoint = cp;
             m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
         global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
@@ -380,7 +380,7 @@ namespace CxHDAudioAPILib
             var cp = default(global::System.Runtime.InteropServices.ComTypes.IConnectionPoint);
             var guid = new global::System.Guid(new byte[] { 0xcb, 0x4f, 0x86, 0x73, 0x67, 0x99, 0x87, 0x49, 0xae, 0xac, 0x0a, 0x5a, 0x85, 0x21, 0x8e, 0x22 });
             m_ConnectionPointContainer.FindConnectionPoint(ref guid, out cp);
-            m_ConnectionPoint = (global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)cp;
+            m_ConnectionPoint = cp;
             m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
         global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
@@ -429,7 +429,7 @@ namespace CxHDAudioAPILib
             var cp = default(global::System.Runtime.InteropServices.ComTypes.IConnectionPoint);
             var guid = new global::System.Guid(new byte[] { 0x5c, 0x6b, 0x3d, 0x0f, 0xaa, 0x29, 0xce, 0x42, 0x93, 0x52, 0x7a, 0xa1, 0x4f, 0x36, 0x76, 0x01 });
             m_ConnectionPointContainer.FindConnectionPoint(ref guid, out cp);
-            m_ConnectionPoint = (global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)cp;
+            m_ConnectionPoint = cp;
             m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
         global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
@@ -496,7 +496,7 @@ namespace CxHDAudioAPILib
             var cp = default(global::System.Runtime.InteropServices.ComTypes.IConnectionPoint);
             var guid = new global::System.Guid(new byte[] { 0x98, 0x86, 0xc9, 0xcb, 0xfc, 0x8b, 0x26, 0x41, 0xa4, 0x91, 0x73, 0x24, 0xea, 0xe7, 0x4c, 0xd1 });
             m_ConnectionPointContainer.FindConnectionPoint(ref guid, out cp);
-            m_ConnectionPoint = (global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)cp;
+            m_ConnectionPoint = cp;
             m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
 
@@ -643,9 +643,9 @@ namespace CxHDAudioAPILib
     /// </summary>
     public enum CxApplicationCompatibility :int
     {
-        Compatible=(int)0,
-        NoCallarioDevicesFound=(int)1,
-        RunningInTerminalSession=(int)2,
+        Compatible=0,
+        NoCallarioDevicesFound=1,
+        RunningInTerminalSession=2,
     }
 }
 namespace CxHDAudioAPILib
