@@ -353,7 +353,7 @@ namespace Flow.Enhancements.SoundResearch
                 // call reports success.
                 if (SoundResearchLib.GetContentType(this.CurrentApoComHandle, ref strContent))
                 {
-                    content = strContent.ToString();
+                    content = strContent;
 
                     FlowLog.Log("SoundResearchClient::GetContentType()", Severity.Info,
                               "SEAPOCOMAPI_GetContentType -> apoComHandle=" + this.CurrentApoComHandle + " Type=" + content);
@@ -421,7 +421,7 @@ namespace Flow.Enhancements.SoundResearch
                 string strConfig = string.Empty;
                 if (SoundResearchLib.GetIOConfig(CurrentApoComHandle, ref strConfig))
                 {
-                    config = strConfig.ToString();
+                    config = strConfig;
                     FlowLog.Log("SoundResearchClient::GetIOConfig()", Severity.Info,
                               "SEAPOCOMAPI_GetIOConfig -> apoComHandle=" + this.CurrentApoComHandle + " Config=" + config);
                 }
@@ -490,12 +490,12 @@ namespace Flow.Enhancements.SoundResearch
 
                 // Set config
                 SetApoType(IsWindows7 ? "GFX" : "EFX");
-                // DigitalLine maps to "LineOut", InternalSpeakers to "AnyOutput", and every other
-                // type, USB included, to "Headphones".
+                // DigitalLine maps to LineOut, InternalSpeakers to the internal type, and every
+                // other type, USB included, to the external type.
                 if (epType == GlobalDefinitions.RenderEndpointType.DigitalLine)
-                    SetIOConfig(CurrentApoComHandle, "LineOut");
+                    SetIOConfig(CurrentApoComHandle, SoundResearchValues.IoTypeLineOut);
                 else
-                    SetIOConfig(CurrentApoComHandle, epType == GlobalDefinitions.RenderEndpointType.InternalSpeakers ? "AnyOutput" : "Headphones");
+                    SetIOConfig(CurrentApoComHandle, epType == GlobalDefinitions.RenderEndpointType.InternalSpeakers ? SoundResearchValues.IoTypeInternal : SoundResearchValues.IoTypeExternal);
                 FlowLog.Log("SoundResearchClient::SetIoConfiguration()", Severity.Info, "SetApoType=" + (IsWindows7 ? "GFX" : "EFX"));
                 // This log reports only internal or external, even when "LineOut" was sent.
                 FlowLog.Log("SoundResearchClient::SetIoConfiguration()", Severity.Info, "SetIOConfig=" + (epType == GlobalDefinitions.RenderEndpointType.InternalSpeakers ? "internal" : "external"));
@@ -757,7 +757,7 @@ namespace Flow.Enhancements.SoundResearch
 
     /// <summary>
     /// String constants compared against, and sent to, the native library; the music mode is sent
-    /// as "AnyContent", and the IO type strings match the literals SetIoConfiguration passes.
+    /// as "AnyContent", and the IO type strings are the ones SetIoConfiguration passes.
     /// </summary>
     public class SoundResearchValues
     {
